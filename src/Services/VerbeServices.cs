@@ -183,9 +183,7 @@ namespace AmazigConjugationApp.Services
                 {
                     foreach (var pronoun in Pronouns)
                     {
-                        // For the other tenses, "nettat" stays false, unlike the continuous case
-                        // above. This is the only difference between the two lists.
-                        if (pronoun.Name == "cek" || pronoun.Name == "cem" || pronoun.Name == "kenwi" || pronoun.Name == "kennemti" || pronoun.Name == "necni" || pronoun.Name == "netta")
+                        if (pronoun.Name == "cek" || pronoun.Name == "cem" || pronoun.Name == "kenwi" || pronoun.Name == "kennemti" || pronoun.Name == "necni" || pronoun.Name == "netta" || pronoun.Name == "nettat")
                             pronoun.MakeChange = true;
                         else
                             pronoun.MakeChange = false;
@@ -212,11 +210,11 @@ namespace AmazigConjugationApp.Services
                     {
                         // Three values are assigned here. True gives the "e" suffix, false gives
                         // the "e" prefix, and null gives both. The pronouns that get null are
-                        // "cek", "cem", "kenwi", "kennemti" and "netta".
+                        // "cek", "cem", "kenwi" and "kennemti".
                         if (pronoun.Name == "nečč" || pronoun.Name == "nehni" || pronoun.Name == "nehhenti")
                             pronoun.MakeChange = true;
 
-                        else if (pronoun.Name == "necni" || pronoun.Name == "nettat")
+                        else if (pronoun.Name == "necni" || pronoun.Name == "netta" || pronoun.Name == "nettat")
                             pronoun.MakeChange = false;
                         else
                             pronoun.MakeChange = null;
@@ -412,11 +410,11 @@ namespace AmazigConjugationApp.Services
                 {
                     foreach (var pronoun in Pronouns)
                     {
-                        // This sets three groups. "nečč" is true, the second person and third
-                        // plural forms are null, and all the others are false.
-                        if (pronoun.Name == "nečč")
+                        // This sets three groups. "nečč" and the third plural forms are true, the
+                        // second person forms are null, and all the others are false.
+                        if (pronoun.Name == "nečč" || pronoun.Name == "nehni" || pronoun.Name == "nehhenti")
                             pronoun.MakeChange = true;
-                        else if (pronoun.Name == "cek" || pronoun.Name == "cem" || pronoun.Name == "kenwi" || pronoun.Name == "kennemti" || pronoun.Name == "nehni" || pronoun.Name == "nehhenti")
+                        else if (pronoun.Name == "cek" || pronoun.Name == "cem" || pronoun.Name == "kenwi" || pronoun.Name == "kennemti")
                             pronoun.MakeChange = null;
                         else if (pronoun.Name == "necni")
                             pronoun.MakeChange = false;
@@ -1534,8 +1532,7 @@ namespace AmazigConjugationApp.Services
 
         /// <summary>
         /// A stem pass run before ApplayVerbeChanges. For any rol other than "c1ec2c2a" the verb
-        /// passes through unchanged. For "c1ec2c2a" with any tense but the continuous, it returns
-        /// "invalid time", and that text goes on to the second pass.
+        /// passes through unchanged, and so does "c1ec2c2a" in any tense but the continuous.
         /// </summary>
         private static string ApplayAddisionalVerbeChanges(string verbe, string time, string rol, bool? excute)
         {
@@ -1566,7 +1563,6 @@ namespace AmazigConjugationApp.Services
                     }
                     return new string(lstrConjugate.ToArray());
                 }
-                return "invalid time";
             }
             return new string(lstrVerbe.ToArray());
           }
