@@ -80,7 +80,8 @@ namespace AmazigConjugationApp.Host
             int space = command.IndexOf(' ');
             string name = space < 0 ? command : command.Substring(0, space);
             string argument = space < 0 ? "" : command.Substring(space + 1);
-            var views = Flatten(CurrentPage.Content).ToList();
+            var page = CurrentPage;
+            var views = Flatten(page.Content).ToList();
 
             if (name == "tab")
             {
@@ -109,7 +110,7 @@ namespace AmazigConjugationApp.Host
             else if (name == "tap")
             {
                 var button = views.OfType<Button>().FirstOrDefault(b => b.Text == argument);
-                var item = CurrentPage.ToolbarItems.FirstOrDefault(t => ((FileImageSource)t.IconImageSource).File == argument);
+                var item = page.ToolbarItems.FirstOrDefault(t => ((FileImageSource)t.IconImageSource).File == argument);
                 if (button != null)
                     ((IButtonController)button).SendClicked();
                 else if (item != null)
