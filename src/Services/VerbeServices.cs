@@ -454,6 +454,17 @@ namespace AmazigConjugationApp.Services
                             pronoun.MakeChange = false;
                     }                   
                 }
+                else if (time == "contenuous")
+                {
+                    foreach (var pronoun in Pronouns)
+                    {
+                        if (pronoun.Name == "nečč" || pronoun.Name == "nehni" || pronoun.Name == "nehhenti")
+                            pronoun.MakeChange = true;
+                        else if (pronoun.Name == "necni" || pronoun.Name == "netta" || pronoun.Name == "nettat")
+                            pronoun.MakeChange = false;
+                        else pronoun.MakeChange = null;
+                    }
+                }
             }
             else if (rol == "c1c2ec3")
             {

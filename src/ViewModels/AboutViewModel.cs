@@ -75,12 +75,11 @@ namespace AmazigConjugationApp.ViewModels
 
         private async void Conjugate(object obj)
         {
-            // An empty verb or unset tense shows an alert instead; an empty tense string passes
-            // this check after Clear.
-            if (!string.IsNullOrEmpty(Verbe) && Time != null)
+            // An empty verb or an unset or cleared tense shows an alert instead.
+            if (!string.IsNullOrEmpty(Verbe) && !string.IsNullOrEmpty(Time))
             {
-                // Maps the displayed tense labels to service keys; any other label, including an
-                // empty one, falls through to "contenuous".
+                // Maps the displayed tense labels to service keys; any other label falls through
+                // to "contenuous".
                 string time = Time == "Urmir" ? "futur" : Time == "Izri" ? "passé" : Time == "Izri ibaw" ? "passé-neg" : "contenuous";
                 GroupServices = new GroupServices(Verbe, time);
                 // Replaces the whole collection, so the property change notification is what

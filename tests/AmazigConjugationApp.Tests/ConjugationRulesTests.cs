@@ -46,6 +46,8 @@ namespace AmazigConjugationApp.Tests
         [InlineData("dder", "passé", 8, "nehni ddren ")]
         [InlineData("dder", "passé-neg", 9, "nehhenti ud ddirent ca ")]
         [InlineData("af", "contenuous", 6, "netta yettaf ")]
+        [InlineData("haseb", "contenuous", 0, "nečč tthasabeɣ ")]
+        [InlineData("kemmel", "contenuous", 2, "cek tettkammaled ")]
         public void Conjugation_AgreesWithTheSiblingRules(string verbe, string time, int pronoun, string line)
         {
             Assert.Equal(line, Line(verbe, time, pronoun));
