@@ -86,7 +86,7 @@ namespace AmazigConjugationApp.Services
             string start = time == "futur" ? " ad " : " ";
             // The negative past wraps the verb in "ud " before it and "ca " after it. For other
             // tenses both parts are empty.
-            string htall = time == "passé-neg" ? "ud " : "";
+            string negation = time == "passé-neg" ? "ud " : "";
             string end = time == "passé-neg" ? "ca " : "";
             // This must run before the loop because both stem methods read pronoun.MakeChange for
             // each pronoun.
@@ -103,31 +103,31 @@ namespace AmazigConjugationApp.Services
                 // the result. Sentinel strings returned by either call, such as "", "invalid time"
                 // or "not found", end up inside the line exactly as returned.
                 if (pronoun.Name == "nečč")
-                   conjugations.Add(pronoun.Name + start + htall + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "ɣ " + end);
+                   conjugations.Add(pronoun.Name + start + negation + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "ɣ " + end);
 
                 else if (pronoun.Name == "necni")
-                   conjugations.Add(pronoun.Name + start + htall + "n" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + " " + end);
+                   conjugations.Add(pronoun.Name + start + negation + "n" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + " " + end);
 
                 else if (pronoun.Name == "cek" || pronoun.Name == "cem")
-                   conjugations.Add(pronoun.Name + start + htall + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "d " + end);
+                   conjugations.Add(pronoun.Name + start + negation + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "d " + end);
 
                 else if (pronoun.Name == "kenwi")
-                    conjugations.Add(pronoun.Name + start + htall + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "m " + end);
+                    conjugations.Add(pronoun.Name + start + negation + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "m " + end);
 
                 else if (pronoun.Name == "kennemti")
-                   conjugations.Add(pronoun.Name + start + htall + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "mt " + end);
+                   conjugations.Add(pronoun.Name + start + negation + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "mt " + end);
 
                 else if (pronoun.Name == "netta")
-                    conjugations.Add(pronoun.Name + start + htall + "y" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + " " + end);
+                    conjugations.Add(pronoun.Name + start + negation + "y" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + " " + end);
 
                 else if (pronoun.Name == "nettat")
-                    conjugations.Add(pronoun.Name + start + htall + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + " " + end);
+                    conjugations.Add(pronoun.Name + start + negation + "t" + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + " " + end);
 
                 else if (pronoun.Name == "nehni")
-                    conjugations.Add(pronoun.Name + start + htall + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "n " + end);
+                    conjugations.Add(pronoun.Name + start + negation + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "n " + end);
 
                 else if (pronoun.Name == "nehhenti")
-                    conjugations.Add(pronoun.Name + start + htall + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "nt " + end);
+                    conjugations.Add(pronoun.Name + start + negation + ApplayVerbeChanges(ApplayAddisionalVerbeChanges(verbe, time, rol, pronoun.MakeChange), time, rol, pronoun.MakeChange) + "nt " + end);
             }
             // An ObservableCollection is returned so the Xamarin.Forms view can bind to it
             // directly. It is a new list on every call.
